@@ -287,41 +287,41 @@ namespace Pocket_World_Cup_2010 {
             this.res = Global.res;
             this.invres = Global.invres;
 
-            // CodeBase gives the directory of the executable. Every image, sound and XML file is
+            // Location gives the directory of the executable. Every image, sound and XML file is
             // looked up relative to it.
-            this.path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            this.fondoabajo1 = new Bitmap(this.path + @"\imagenes\fondoabajo1.png");
-            this.fondoarriba1 = new Bitmap(this.path + @"\imagenes\fondoarriba1.png");
-            this.fondoabajo2 = new Bitmap(this.path + @"\imagenes\fondoabajo2.png");
-            this.fondoarriba2 = new Bitmap(this.path + @"\imagenes\fondoarriba2.png");
-            this.fondoabajo3 = new Bitmap(this.path + @"\imagenes\fondoabajo3.png");
-            this.logo = new Bitmap(this.path + @"\imagenes\logo.png");
+            this.path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            this.fondoabajo1 = new Bitmap(this.path + @"/imagenes/fondoabajo1.png");
+            this.fondoarriba1 = new Bitmap(this.path + @"/imagenes/fondoarriba1.png");
+            this.fondoabajo2 = new Bitmap(this.path + @"/imagenes/fondoabajo2.png");
+            this.fondoarriba2 = new Bitmap(this.path + @"/imagenes/fondoarriba2.png");
+            this.fondoabajo3 = new Bitmap(this.path + @"/imagenes/fondoabajo3.png");
+            this.logo = new Bitmap(this.path + @"/imagenes/logo.png");
 
             // The index in 'banderas' and 'idiomas' is the language index used by
             // establecerIdioma, abrirDonar and the saved "Idioma/numero" value. All four must stay
             // in the same order.
             this.banderas = new Image[21];
-            this.banderas[0] = new Bitmap(this.path + @"\imagenes\idiomas\ingles.png");
-            this.banderas[1] = new Bitmap(this.path + @"\imagenes\idiomas\espanol.png");
-            this.banderas[2] = new Bitmap(this.path + @"\imagenes\idiomas\frances.png");
-            this.banderas[3] = new Bitmap(this.path + @"\imagenes\idiomas\aleman.png");
-            this.banderas[4] = new Bitmap(this.path + @"\imagenes\idiomas\neerlandes.png");
-            this.banderas[5] = new Bitmap(this.path + @"\imagenes\idiomas\portugues.png");
-            this.banderas[6] = new Bitmap(this.path + @"\imagenes\idiomas\hungaro.png");
-            this.banderas[7] = new Bitmap(this.path + @"\imagenes\idiomas\brasileno.png");
-            this.banderas[8] = new Bitmap(this.path + @"\imagenes\idiomas\polaco.png");
-            this.banderas[9] = new Bitmap(this.path + @"\imagenes\idiomas\checo.png");
-            this.banderas[10] = new Bitmap(this.path + @"\imagenes\idiomas\serbio.png");
-            this.banderas[11] = new Bitmap(this.path + @"\imagenes\idiomas\italiano.png");
-            this.banderas[12] = new Bitmap(this.path + @"\imagenes\idiomas\ruso.png");
-            this.banderas[13] = new Bitmap(this.path + @"\imagenes\idiomas\croata.png");
-            this.banderas[14] = new Bitmap(this.path + @"\imagenes\idiomas\griego.png");
-            this.banderas[15] = new Bitmap(this.path + @"\imagenes\idiomas\noruego.png");
-            this.banderas[16] = new Bitmap(this.path + @"\imagenes\idiomas\chino.png");
-            this.banderas[17] = new Bitmap(this.path + @"\imagenes\idiomas\danes.png");
-            this.banderas[18] = new Bitmap(this.path + @"\imagenes\idiomas\gallego.png");
-            this.banderas[19] = new Bitmap(this.path + @"\imagenes\idiomas\catalan.png");
-            this.banderas[20] = new Bitmap(this.path + @"\imagenes\idiomas\euskera.png");
+            this.banderas[0] = new Bitmap(this.path + @"/imagenes/idiomas/ingles.png");
+            this.banderas[1] = new Bitmap(this.path + @"/imagenes/idiomas/espanol.png");
+            this.banderas[2] = new Bitmap(this.path + @"/imagenes/idiomas/frances.png");
+            this.banderas[3] = new Bitmap(this.path + @"/imagenes/idiomas/aleman.png");
+            this.banderas[4] = new Bitmap(this.path + @"/imagenes/idiomas/neerlandes.png");
+            this.banderas[5] = new Bitmap(this.path + @"/imagenes/idiomas/portugues.png");
+            this.banderas[6] = new Bitmap(this.path + @"/imagenes/idiomas/hungaro.png");
+            this.banderas[7] = new Bitmap(this.path + @"/imagenes/idiomas/brasileno.png");
+            this.banderas[8] = new Bitmap(this.path + @"/imagenes/idiomas/polaco.png");
+            this.banderas[9] = new Bitmap(this.path + @"/imagenes/idiomas/checo.png");
+            this.banderas[10] = new Bitmap(this.path + @"/imagenes/idiomas/serbio.png");
+            this.banderas[11] = new Bitmap(this.path + @"/imagenes/idiomas/italiano.png");
+            this.banderas[12] = new Bitmap(this.path + @"/imagenes/idiomas/ruso.png");
+            this.banderas[13] = new Bitmap(this.path + @"/imagenes/idiomas/croata.png");
+            this.banderas[14] = new Bitmap(this.path + @"/imagenes/idiomas/griego.png");
+            this.banderas[15] = new Bitmap(this.path + @"/imagenes/idiomas/noruego.png");
+            this.banderas[16] = new Bitmap(this.path + @"/imagenes/idiomas/chino.png");
+            this.banderas[17] = new Bitmap(this.path + @"/imagenes/idiomas/danes.png");
+            this.banderas[18] = new Bitmap(this.path + @"/imagenes/idiomas/gallego.png");
+            this.banderas[19] = new Bitmap(this.path + @"/imagenes/idiomas/catalan.png");
+            this.banderas[20] = new Bitmap(this.path + @"/imagenes/idiomas/euskera.png");
 
             this.idiomas = new String[21];
             this.idiomas[0] = "English";
@@ -346,24 +346,24 @@ namespace Pocket_World_Cup_2010 {
             this.idiomas[19] = "Català";
             this.idiomas[20] = "Euskera";
 
-            this.eventoGol = new Bitmap(this.path + @"\imagenes\eventos\gol.png");
-            this.eventoNoComenzado = new Bitmap(this.path + @"\imagenes\eventos\esperando.png");
-            this.eventoPrimerTiempo = new Bitmap(this.path + @"\imagenes\eventos\primer.png");
-            this.eventoDescanso = new Bitmap(this.path + @"\imagenes\eventos\descanso.png");
-            this.eventoSegundoTiempo = new Bitmap(this.path + @"\imagenes\eventos\segundo.png");
-            this.eventoFinal = new Bitmap(this.path + @"\imagenes\eventos\final.png");
-            this.eventoTarjetaA = new Bitmap(this.path + @"\imagenes\eventos\amarilla.png");
-            this.eventoTarjetaR = new Bitmap(this.path + @"\imagenes\eventos\roja.png");
-            this.eventoTarjetaAR = new Bitmap(this.path + @"\imagenes\eventos\amariroja.png");
-            this.eventoProrroga = new Bitmap(this.path + @"\imagenes\eventos\prorroga.png");
-            this.eventoPenaltis = new Bitmap(this.path + @"\imagenes\eventos\penaltis.png");
-            this.fotoAutor1 = new Bitmap(this.path + @"\imagenes\nosotros\autor1.png");
-            this.fotoAutor2 = new Bitmap(this.path + @"\imagenes\nosotros\autor2.png");
-            this.fotoAutor3 = new Bitmap(this.path + @"\imagenes\nosotros\autor3.png");
+            this.eventoGol = new Bitmap(this.path + @"/imagenes/eventos/gol.png");
+            this.eventoNoComenzado = new Bitmap(this.path + @"/imagenes/eventos/esperando.png");
+            this.eventoPrimerTiempo = new Bitmap(this.path + @"/imagenes/eventos/primer.png");
+            this.eventoDescanso = new Bitmap(this.path + @"/imagenes/eventos/descanso.png");
+            this.eventoSegundoTiempo = new Bitmap(this.path + @"/imagenes/eventos/segundo.png");
+            this.eventoFinal = new Bitmap(this.path + @"/imagenes/eventos/final.png");
+            this.eventoTarjetaA = new Bitmap(this.path + @"/imagenes/eventos/amarilla.png");
+            this.eventoTarjetaR = new Bitmap(this.path + @"/imagenes/eventos/roja.png");
+            this.eventoTarjetaAR = new Bitmap(this.path + @"/imagenes/eventos/amariroja.png");
+            this.eventoProrroga = new Bitmap(this.path + @"/imagenes/eventos/prorroga.png");
+            this.eventoPenaltis = new Bitmap(this.path + @"/imagenes/eventos/penaltis.png");
+            this.fotoAutor1 = new Bitmap(this.path + @"/imagenes/nosotros/autor1.png");
+            this.fotoAutor2 = new Bitmap(this.path + @"/imagenes/nosotros/autor2.png");
+            this.fotoAutor3 = new Bitmap(this.path + @"/imagenes/nosotros/autor3.png");
             this.eAviso = EstadoAviso.nada;
             // The goal sound is loaded once up front, so Play() in avisarGol does not wait for the
             // file.
-            this.reproductor = new SoundPlayer(this.path + @"\sonidos\gol.wav");
+            this.reproductor = new SoundPlayer(this.path + @"/sonidos/gol.wav");
             this.reproductor.Load();
             this.vib = new Led();
             this.eEventos = EstadoEventos.desactivado;
@@ -388,69 +388,69 @@ namespace Pocket_World_Cup_2010 {
         /// </summary>
         public void crearBotones() {
             this.barraInferior = new Boton[6];
-            barraInferior[0] = new Boton(this.path + @"\imagenes\botones\actualizar.png", this.path + @"\imagenes\botones\actualizarP.png", 0, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[0] = new Boton(this.path + @"/imagenes/botones/actualizar.png", this.path + @"/imagenes/botones/actualizarP.png", 0, (altoPantalla - 30) * res, TipoBoton.check);
             barraInferior[0].BotonMove += new EventHandler(actualizar_BotonMove);
-            barraInferior[1] = new Boton(this.path + @"\imagenes\botones\grupos.png", this.path + @"\imagenes\botones\gruposP.png", 40 * res, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[1] = new Boton(this.path + @"/imagenes/botones/grupos.png", this.path + @"/imagenes/botones/gruposP.png", 40 * res, (altoPantalla - 30) * res, TipoBoton.check);
             barraInferior[1].BotonMove += new EventHandler(grupos_BotonMove);
-            barraInferior[2] = new Boton(this.path + @"\imagenes\botones\eliminatoria.png", this.path + @"\imagenes\botones\eliminatoriaP.png", 80 * res, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[2] = new Boton(this.path + @"/imagenes/botones/eliminatoria.png", this.path + @"/imagenes/botones/eliminatoriaP.png", 80 * res, (altoPantalla - 30) * res, TipoBoton.check);
             barraInferior[2].BotonMove += new EventHandler(eliminatoria_BotonMove);
-            barraInferior[3] = new Boton(this.path + @"\imagenes\botones\info.png", this.path + @"\imagenes\botones\infoP.png", 120 * res, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[3] = new Boton(this.path + @"/imagenes/botones/info.png", this.path + @"/imagenes/botones/infoP.png", 120 * res, (altoPantalla - 30) * res, TipoBoton.check);
             barraInferior[3].BotonMove += new EventHandler(info_BotonMove);
-            barraInferior[4] = new Boton(this.path + @"\imagenes\botones\live.png", this.path + @"\imagenes\botones\liveP.png", 160 * res, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[4] = new Boton(this.path + @"/imagenes/botones/live.png", this.path + @"/imagenes/botones/liveP.png", 160 * res, (altoPantalla - 30) * res, TipoBoton.check);
             // The live button uses the hora view and also gets a three-frame animation. That
             // animation runs while live events are active.
             barraInferior[4].BotonMove += new EventHandler(hora_BotonMove);
 
             Image[] animacion = new Image[3];
-            animacion[0] = new Bitmap(this.path + @"\imagenes\botones\animacion\live1.png");
-            animacion[1] = new Bitmap(this.path + @"\imagenes\botones\animacion\live2.png");
-            animacion[2] = new Bitmap(this.path + @"\imagenes\botones\animacion\live3.png");
+            animacion[0] = new Bitmap(this.path + @"/imagenes/botones/animacion/live1.png");
+            animacion[1] = new Bitmap(this.path + @"/imagenes/botones/animacion/live2.png");
+            animacion[2] = new Bitmap(this.path + @"/imagenes/botones/animacion/live3.png");
             Image[] animacionPulsado = new Image[3];
-            animacionPulsado[0] = new Bitmap(this.path + @"\imagenes\botones\animacion\live1P.png");
-            animacionPulsado[1] = new Bitmap(this.path + @"\imagenes\botones\animacion\live2P.png");
-            animacionPulsado[2] = new Bitmap(this.path + @"\imagenes\botones\animacion\live3P.png");
+            animacionPulsado[0] = new Bitmap(this.path + @"/imagenes/botones/animacion/live1P.png");
+            animacionPulsado[1] = new Bitmap(this.path + @"/imagenes/botones/animacion/live2P.png");
+            animacionPulsado[2] = new Bitmap(this.path + @"/imagenes/botones/animacion/live3P.png");
             barraInferior[4].animacion = animacion;
             barraInferior[4].animacionPulsado = animacionPulsado;
 
-            barraInferior[5] = new Boton(this.path + @"\imagenes\botones\salir.png", this.path + @"\imagenes\botones\salirP.png", 200 * res, (altoPantalla - 30) * res, TipoBoton.check);
+            barraInferior[5] = new Boton(this.path + @"/imagenes/botones/salir.png", this.path + @"/imagenes/botones/salirP.png", 200 * res, (altoPantalla - 30) * res, TipoBoton.check);
             barraInferior[5].BotonMove += new EventHandler(salir_BotonMove);
-            this.volver = new Boton(this.path + @"\imagenes\botones\atras.png", this.path + @"\imagenes\botones\atrasP.png", (anchoPantalla - 30) * res, 0, TipoBoton.normal);
+            this.volver = new Boton(this.path + @"/imagenes/botones/atras.png", this.path + @"/imagenes/botones/atrasP.png", (anchoPantalla - 30) * res, 0, TipoBoton.normal);
             this.volver.BotonUp += new EventHandler(volver_BotonUp);
-            this.acercade = new Boton(this.path + @"\imagenes\botones\acerca.png", this.path + @"\imagenes\botones\acercaP.png", (anchoPantalla - 30) * res, 0, TipoBoton.normal);
+            this.acercade = new Boton(this.path + @"/imagenes/botones/acerca.png", this.path + @"/imagenes/botones/acercaP.png", (anchoPantalla - 30) * res, 0, TipoBoton.normal);
             this.acercade.BotonUp += new EventHandler(acercade_BotonUp);
-            this.opciones = new Boton(this.path + @"\imagenes\botones\idioma.png", this.path + @"\imagenes\botones\idiomaP.png", (anchoPantalla - 60) * res, 0, TipoBoton.normal);
+            this.opciones = new Boton(this.path + @"/imagenes/botones/idioma.png", this.path + @"/imagenes/botones/idiomaP.png", (anchoPantalla - 60) * res, 0, TipoBoton.normal);
             this.opciones.BotonUp += new EventHandler(opciones_BotonUp);
 
-            this.administrar = new Boton(this.path + @"\imagenes\botones\administrar.png", this.path + @"\imagenes\botones\administrarP.png", 0, 0, TipoBoton.normal);
+            this.administrar = new Boton(this.path + @"/imagenes/botones/administrar.png", this.path + @"/imagenes/botones/administrarP.png", 0, 0, TipoBoton.normal);
             this.administrar.BotonUp += new EventHandler(administrar_BotonUp);
 
             // Centres the 75-pixel button: (240 - 75) * res / 2. With res 2 this is 165.
-            this.actualizar = new Boton(this.path + @"\imagenes\botones\actualizarG.png", this.path + @"\imagenes\botones\actualizarGP.png", (anchoPantalla - 75) * res / 2, (altoPantalla - 75) * res / 2, TipoBoton.normal);
+            this.actualizar = new Boton(this.path + @"/imagenes/botones/actualizarG.png", this.path + @"/imagenes/botones/actualizarGP.png", (anchoPantalla - 75) * res / 2, (altoPantalla - 75) * res / 2, TipoBoton.normal);
             this.actualizar.BotonUp += new EventHandler(actualizar_BotonUp);
-            this.salir = new Boton(this.path + @"\imagenes\botones\salirG.png", this.path + @"\imagenes\botones\salirGP.png", (anchoPantalla - 75) * res / 2, (altoPantalla - 75) * res / 2, TipoBoton.normal);
+            this.salir = new Boton(this.path + @"/imagenes/botones/salirG.png", this.path + @"/imagenes/botones/salirGP.png", (anchoPantalla - 75) * res / 2, (altoPantalla - 75) * res / 2, TipoBoton.normal);
             this.salir.BotonUp += new EventHandler(salir_BotonUp);
-            this.anterior = new Boton(this.path + @"\imagenes\botones\anterior.png", this.path + @"\imagenes\botones\anteriorP.png", 0, 0, TipoBoton.normal);
+            this.anterior = new Boton(this.path + @"/imagenes/botones/anterior.png", this.path + @"/imagenes/botones/anteriorP.png", 0, 0, TipoBoton.normal);
             this.anterior.BotonUp += new EventHandler(anterior_BotonUp);
-            this.siguiente = new Boton(this.path + @"\imagenes\botones\siguiente.png", this.path + @"\imagenes\botones\siguienteP.png", 30 * res, 0, TipoBoton.normal);
+            this.siguiente = new Boton(this.path + @"/imagenes/botones/siguiente.png", this.path + @"/imagenes/botones/siguienteP.png", 30 * res, 0, TipoBoton.normal);
             this.siguiente.BotonUp += new EventHandler(siguiente_BotonUp);
-            this.grupoLista = new Boton(this.path + @"\imagenes\botones\lista.png", this.path + @"\imagenes\botones\listaP.png", (anchoPantalla - 90) * res, 0, TipoBoton.check);
+            this.grupoLista = new Boton(this.path + @"/imagenes/botones/lista.png", this.path + @"/imagenes/botones/listaP.png", (anchoPantalla - 90) * res, 0, TipoBoton.check);
             this.grupoLista.BotonMove += new EventHandler(grupoLista_BotonMove);
-            this.grupoPartido = new Boton(this.path + @"\imagenes\botones\partidos.png", this.path + @"\imagenes\botones\partidosP.png", (anchoPantalla - 60) * res, 0, TipoBoton.check);
+            this.grupoPartido = new Boton(this.path + @"/imagenes/botones/partidos.png", this.path + @"/imagenes/botones/partidosP.png", (anchoPantalla - 60) * res, 0, TipoBoton.check);
             this.grupoPartido.BotonMove += new EventHandler(grupoPartido_BotonMove);
             // Placed 20 pixels from the right edge and above the logo row of the exit view.
-            this.donar = new Boton(this.path + @"\imagenes\botones\donar.png", this.path + @"\imagenes\botones\donarP.png", (anchoPantalla - 66 - 20) * res, (altoPantalla - 34 - 32 - 10) * res, TipoBoton.normal);
+            this.donar = new Boton(this.path + @"/imagenes/botones/donar.png", this.path + @"/imagenes/botones/donarP.png", (anchoPantalla - 66 - 20) * res, (altoPantalla - 34 - 32 - 10) * res, TipoBoton.normal);
             this.donar.BotonUp += new EventHandler(donar_BotonUp);
             // Placed just below the last language row. At 7 rows and res 2 this is (40 + 30*7 + 5)
             // * 2 = 510. pintarIdioma draws its label at the same y.
-            this.guardar = new Boton(this.path + @"\imagenes\botones\guardar.png", this.path + @"\imagenes\botones\guardarP.png", (anchoPantalla - 150) * res / 2, (40 + anchoCeldaIdioma * numeroCeldasIdioma + 5) * res, TipoBoton.normal);
+            this.guardar = new Boton(this.path + @"/imagenes/botones/guardar.png", this.path + @"/imagenes/botones/guardarP.png", (anchoPantalla - 150) * res / 2, (40 + anchoCeldaIdioma * numeroCeldasIdioma + 5) * res, TipoBoton.normal);
             this.guardar.BotonUp += new EventHandler(guardar_BotonUp);
             // A switch button, so its 'activo' flag holds the on/off state that live_BotonUp and
             // DesactivaEventos rely on.
-            this.live = new Boton(this.path + @"\imagenes\botones\off.png", this.path + @"\imagenes\botones\on.png", (anchoPantalla - 60) * res, 0, TipoBoton.swich);
+            this.live = new Boton(this.path + @"/imagenes/botones/off.png", this.path + @"/imagenes/botones/on.png", (anchoPantalla - 60) * res, 0, TipoBoton.swich);
             this.live.BotonUp += new EventHandler(live_BotonUp);
-            this.sonido = new Boton(this.path + @"\imagenes\botones\sonido.png", this.path + @"\imagenes\botones\sonidoP.png", 0, 0, TipoBoton.swich);
+            this.sonido = new Boton(this.path + @"/imagenes/botones/sonido.png", this.path + @"/imagenes/botones/sonidoP.png", 0, 0, TipoBoton.swich);
             this.sonido.BotonUp += new EventHandler(sonido_BotonUp);
-            this.vibracion = new Boton(this.path + @"\imagenes\botones\vibracion.png", this.path + @"\imagenes\botones\vibracionP.png", 30 * res, 0, TipoBoton.swich);
+            this.vibracion = new Boton(this.path + @"/imagenes/botones/vibracion.png", this.path + @"/imagenes/botones/vibracionP.png", 30 * res, 0, TipoBoton.swich);
             this.vibracion.BotonUp += new EventHandler(vibracion_BotonUp);
 
         }
@@ -549,18 +549,18 @@ namespace Pocket_World_Cup_2010 {
         /// failed mirror stays silent.
         /// </summary>
         private void actualizar_BotonUp(object sender, EventArgs e) {
-            this.actualizado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", true, false);
+            this.actualizado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", true, false);
             if(!this.actualizado) {
-                this.actualizado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", true, false);
+                this.actualizado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", true, false);
             }
             if(!this.actualizado) {
-                this.actualizado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", true, true);
+                this.actualizado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", true, true);
             }
 
             // The file is only overwritten after a complete download into the .tmp file, so a
             // failed download leaves the last good file in place.
             if(this.actualizado) {
-                System.IO.File.Copy(this.path + @"\PartidosWC10.tmp", this.path + @"\PartidosWC10.xml", true);
+                System.IO.File.Copy(this.path + @"/PartidosWC10.tmp", this.path + @"/PartidosWC10.xml", true);
                 this.estado = Estado.carga;
                 if(eEventos.Equals(EstadoEventos.activado)) {
                     DesactivaEventos();
@@ -782,7 +782,7 @@ namespace Pocket_World_Cup_2010 {
 
             try {
                 equiposDS = new DataSet("Equipos");
-                equiposDS.ReadXml(this.path + @"\EquiposWC10.xml");
+                equiposDS.ReadXml(this.path + @"/EquiposWC10.xml");
                 // -1 means no language was ever saved. The app then opens on the language view
                 // instead of the main view.
                 idiomaGuardado = int.Parse(equiposDS.Tables["Idioma"].Rows[0]["numero"].ToString());
@@ -804,7 +804,7 @@ namespace Pocket_World_Cup_2010 {
                     String grupo = equiposDS.Tables["Equipo"].Rows[i]["grupo"].ToString();
                     String jugados = equiposDS.Tables["Equipo"].Rows[i]["jugados"].ToString();
                     String ganados = equiposDS.Tables["Equipo"].Rows[i]["ganados"].ToString();
-                    Equipo nuevo = new Equipo(nombre, grupo, this.path + @"\imagenes\equipos\" + imagen + ".png", this.path + @"\imagenes\plantillas\" + imagen + ".jpg", jugados, ganados);
+                    Equipo nuevo = new Equipo(nombre, grupo, this.path + @"/imagenes/equipos/" + imagen + ".png", this.path + @"/imagenes/plantillas/" + imagen + ".jpg", jugados, ganados);
                     lequipos.Add(nuevo);
                     switch(grupo) {
                         case "A":
@@ -830,7 +830,7 @@ namespace Pocket_World_Cup_2010 {
                 lequipos.Sort(new EquipoNombreComparer());
 
                 partidosDS = new DataSet("Partidos");
-                partidosDS.ReadXml(this.path + @"\PartidosWC10.xml");
+                partidosDS.ReadXml(this.path + @"/PartidosWC10.xml");
                 numeroPartidos = partidosDS.Tables["Partido"].Rows.Count;
                 lpartidos = new Partido[numeroPartidos];
                 for(int i = 0; i < numeroPartidos; i++) {
@@ -904,12 +904,12 @@ namespace Pocket_World_Cup_2010 {
                 }
                 // Fetches a fresh matches file to retry with, without a cursor or message. Even if
                 // every download fails, the retry still runs on the existing file.
-                bool descargado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+                bool descargado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
                 if(!descargado) {
-                    descargado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+                    descargado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
                 }
                 if(!descargado) {
-                    descargado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+                    descargado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
                 }
                 // A recursive retry. Only the failure count stops it.
                 cargarDatos();
@@ -2589,7 +2589,7 @@ namespace Pocket_World_Cup_2010 {
         private void guardarConfig() {
             // Escritura
             equiposDS.Tables["Idioma"].Rows[0]["numero"] = indiceIdioma;
-            equiposDS.WriteXml(this.path + @"\EquiposWC10.xml");
+            equiposDS.WriteXml(this.path + @"/EquiposWC10.xml");
         }
 
         /// <summary>
@@ -2647,7 +2647,11 @@ namespace Pocket_World_Cup_2010 {
             }
             String currency_code = @"EUR";
             url = url + @"https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + @"&lc=" + lc + @"&item_name=" + item_name + @"&currency_code=" + currency_code + @"&bn=PP%2dDonationsBF";
-            System.Diagnostics.Process.Start(url, "");
+            if(Environment.OSVersion.Platform == PlatformID.Unix) {
+                System.Diagnostics.Process.Start("xdg-open", url);
+            } else {
+                System.Diagnostics.Process.Start(url, "");
+            }
         }
 
         /// <summary>
@@ -2786,14 +2790,14 @@ namespace Pocket_World_Cup_2010 {
         /// newest one seen before.
         /// </summary>
         private bool actualizarEventos(String url) {
-            bool actualizado = download(url, this.path + @"\EventosWC10.tmp", false, false);
+            bool actualizado = download(url, this.path + @"/EventosWC10.tmp", false, false);
             // A download that finishes after live was switched off is ignored.
             if(actualizado && eEventos.Equals(EstadoEventos.activado)) {
-                System.IO.File.Copy(this.path + @"\EventosWC10.tmp", this.path + @"\EventosWC10.xml", true);
+                System.IO.File.Copy(this.path + @"/EventosWC10.tmp", this.path + @"/EventosWC10.xml", true);
                 indiceEvento = 0;
                 DataSet eventos = new DataSet("eventos");
                 try {
-                    eventos.ReadXml(this.path + @"\EventosWC10.xml");
+                    eventos.ReadXml(this.path + @"/EventosWC10.xml");
                     this.ultimoEvento = 0;
                     try {
                         // The baseline must be read from the old dataset before the swap below. A
@@ -2842,16 +2846,16 @@ namespace Pocket_World_Cup_2010 {
         /// reloaded through the single-run timer callback.
         /// </summary>
         private void actualizarPartidos() {
-            this.actualizado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+            this.actualizado = download("http://www.futbol-datos.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
             if(!this.actualizado) {
-                this.actualizado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+                this.actualizado = download("http://203.0.113.21/cuatr2/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
             }
             if(!this.actualizado) {
-                this.actualizado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"\PartidosWC10.tmp", false, false);
+                this.actualizado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
             }
 
             if(this.actualizado) {
-                System.IO.File.Copy(this.path + @"\PartidosWC10.tmp", this.path + @"\PartidosWC10.xml", true);
+                System.IO.File.Copy(this.path + @"/PartidosWC10.tmp", this.path + @"/PartidosWC10.xml", true);
                 timerCarga = new System.Threading.Timer(onTimerCarga, this, 0, Timeout.Infinite);
             }
         }

@@ -1,0 +1,140 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pocket_World_Cup_2010;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Pocket_World_Cup_2010.Tests
+{
+    /// <summary>
+    /// Drives the real frmPrincipal as a user does: it writes the data files into the exe's folder,
+    /// creates the form as Program.Main does, waits for cargarDatos, taps through the form's own
+    /// mouse handlers (480x640 layout) and reads the form's state back.
+    /// </summary>
+    public class Aplicacion : IDisposable
+    {
+        public static readonly string carpeta = Path.GetDirectoryName(typeof(frmPrincipal).Assembly.Location);
+        public frmPrincipal form;
+
+        /// <summary>
+        /// The shipped matches file, for a test to change before it writes it.
+        /// </summary>
+        public static DataSet Partidos()
+        {
+            DataSet ds = new DataSet("Partidos");
+            ds.ReadXml(Path.Combine(carpeta, "originales", "PartidosWC10.xml"));
+            return ds;
+        }
+
+        public static void Resultado(DataSet ds, string local, string visitante, string resultado, string goles = "")
+        {
+            foreach (DataRow fila in ds.Tables["Partido"].Rows)
+            {
+                if (fila["local"].ToString() == local && fila["visitante"].ToString() == visitante)
+                {
+                    fila["resultado"] = resultado;
+                    fila["goles"] = goles;
+                    return;
+                }
+            }
+            throw new ArgumentException(local + "-" + visitante);
+        }
+
+        /// <summary>
+        /// Writes the shipped files (or the given matches) with the given saved language and starts
+        /// the app on them.
+        /// </summary>
+        public Aplicacion(DataSet partidos = null, int idioma = -1)
+        {
+            DataSet equipos = new DataSet("Equipos");
+            equipos.ReadXml(Path.Combine(carpeta, "originales", "EquiposWC10.xml"));
+            equipos.Tables["Idioma"].Rows[0]["numero"] = idioma;
+            equipos.WriteXml(Path.Combine(carpeta, "EquiposWC10.xml"));
+            (partidos ?? Partidos()).WriteXml(Path.Combine(carpeta, "PartidosWC10.xml"));
+            form = new frmPrincipal();
+            Esperar();
+        }
+
+        public void Esperar()
+        {
+            Stopwatch reloj = Stopwatch.StartNew();
+            while (Estado == Pocket_World_Cup_2010.Estado.carga)
+            {
+                Assert.True(reloj.ElapsedMilliseconds < 30000, "the app is still loading");
+                Thread.Sleep(50);
+            }
+        }
+
+        public Estado Estado { get { return Campo<Estado>("estado"); } }
+
+        public T Campo<T>(string nombre)
+        {
+            return (T)typeof(frmPrincipal).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        public string Texto(string nombre)
+        {
+            return (string)typeof(Idioma).GetField(nombre).GetValue(Campo<Idioma>("idioma"));
+        }
+
+        private void Raton(string metodo, int x, int y)
+        {
+            typeof(Control).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>
+        /// A tap: press, the move that the pointer makes there (the bottom bar answers to it), release.
+        /// </summary>
+        public void Tocar(int x, int y)
+        {
+            Raton("OnMouseDown", x, y);
+            Raton("OnMouseMove", x, y);
+            Raton("OnMouseUp", x, y);
+        }
+
+        /// <summary>
+        /// Press, drag in steps of 20 pixels and release, as a finger does.
+        /// </summary>
+        public void Arrastrar(int x1, int y1, int x2, int y2)
+        {
+            Raton("OnMouseDown", x1, y1);
+            for (int i = 1; i <= 20; i++)
+            {
+                Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20);
+            }
+            Raton("OnMouseUp", x2, y2);
+        }
+
+        /// <summary>
+        /// The bottom bar: 0 update, 1 groups, 2 knockout, 3 teams, 4 live, 5 exit.
+        /// </summary>
+        public void Barra(int boton)
+        {
+            Tocar(boton * 80 + 40, 610);
+        }
+
+        /// <summary>
+        /// Paints the current view through the form's Paint handler.
+        /// </summary>
+        public void Pintar()
+        {
+            using (Bitmap imagen = new Bitmap(480, 640))
+            using (Graphics g = Graphics.FromImage(imagen))
+            {
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new PaintEventArgs(g, new Rectangle(0, 0, 480, 640)) });
+            }
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+    }
+}
