@@ -748,6 +748,9 @@ namespace Pocket_World_Cup_2010 {
         /// </summary>
         private void onTimerCarga(Object o) {
             ((frmPrincipal)o).cargarDatos();
+            // A message box shown by cargarDatos leaves the Windows Forms context on this pool
+            // thread; Mono would post later web requests' work to it, and they would time out.
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,6 +23,13 @@ namespace Pocket_World_Cup_2010.Tests
     {
         public static readonly string carpeta = Path.GetDirectoryName(typeof(frmPrincipal).Assembly.Location);
         public frmPrincipal form;
+
+        static Aplicacion()
+        {
+            // No download of the app may leave this machine: without a stand-in server it goes to
+            // a closed loopback port.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+        }
 
         /// <summary>
         /// The shipped matches file, for a test to change before it writes it.
@@ -132,8 +140,26 @@ namespace Pocket_World_Cup_2010.Tests
             }
         }
 
+        /// <summary>
+        /// Waits until 'condicion' holds, as a background load or poll makes it true.
+        /// </summary>
+        public static void Hasta(Func<bool> condicion, int segundos, string que)
+        {
+            Stopwatch reloj = Stopwatch.StartNew();
+            while (!condicion())
+            {
+                Assert.True(reloj.Elapsed.TotalSeconds < segundos, que);
+                Thread.Sleep(100);
+            }
+        }
+
         public void Dispose()
         {
+            Thread hilo = Campo<Thread>("hilo");
+            if (hilo != null)
+            {
+                hilo.Abort();
+            }
             form.Dispose();
         }
     }
