@@ -82,9 +82,6 @@ namespace ResultsServer
             HttpListenerRequest peticion = contexto.Request;
             HttpListenerResponse respuesta = contexto.Response;
             string ruta = peticion.Url.AbsolutePath;
-            // An answer without a body says so, or the client waits for one until it times out.
-            respuesta.ContentLength64 = 0;
-            respuesta.KeepAlive = false;
             try
             {
                 if (caidos.Contains(peticion.Url.Host))
