@@ -914,6 +914,9 @@ namespace Pocket_World_Cup_2010 {
                 if(!descargado) {
                     descargado = download("http://respaldo.example/PartidosWC10.xml", this.path + @"/PartidosWC10.tmp", false, false);
                 }
+                if(descargado) {
+                    System.IO.File.Copy(this.path + @"/PartidosWC10.tmp", this.path + @"/PartidosWC10.xml", true);
+                }
                 // A recursive retry. Only the failure count stops it.
                 cargarDatos();
                 return;

@@ -56,16 +56,16 @@ namespace Pocket_World_Cup_2010.Tests
         }
 
         /// <summary>
-        /// Writes the shipped files (or the given matches) with the given saved language and starts
+        /// Writes the shipped files (or the given matches, or a matches file's text) with the given saved language and starts
         /// the app on them.
         /// </summary>
-        public Aplicacion(DataSet partidos = null, int idioma = -1)
+        public Aplicacion(DataSet partidos = null, int idioma = -1, string partidosXml = null)
         {
             DataSet equipos = new DataSet("Equipos");
             equipos.ReadXml(Path.Combine(carpeta, "originales", "EquiposWC10.xml"));
             equipos.Tables["Idioma"].Rows[0]["numero"] = idioma;
             equipos.WriteXml(Path.Combine(carpeta, "EquiposWC10.xml"));
-            (partidos ?? Partidos()).WriteXml(Path.Combine(carpeta, "PartidosWC10.xml"));
+            File.WriteAllText(Path.Combine(carpeta, "PartidosWC10.xml"), partidosXml ?? (partidos ?? Partidos()).GetXml());
             form = new frmPrincipal();
             Esperar();
         }
