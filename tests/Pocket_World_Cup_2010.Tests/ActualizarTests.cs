@@ -1,4 +1,3 @@
-using System.Data;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -7,20 +6,13 @@ namespace Pocket_World_Cup_2010.Tests
 {
     public class ActualizarTests
     {
-        private static string PartidosConResultado()
-        {
-            DataSet partidos = Aplicacion.Partidos();
-            Aplicacion.Resultado(partidos, "Sudáfrica", "México", "1-1", "1-0 Tshabalala 55;1-1 Márquez 79");
-            return partidos.GetXml();
-        }
-
         [Fact]
         public void ElBotonDescargaLosPartidosYRecarga()
         {
             using (Servidor servidor = new Servidor())
             using (Aplicacion app = new Aplicacion(null, 1))
             {
-                servidor.Escribir("PartidosWC10.xml", PartidosConResultado());
+                servidor.Escribir("PartidosWC10.xml", Aplicacion.GrupoA().GetXml());
                 servidor.servidor.caidos.Add("www.futbol-datos.example");
                 app.Barra(0);
                 Assert.Equal(Estado.actualizar, app.Estado);
@@ -29,7 +21,7 @@ namespace Pocket_World_Cup_2010.Tests
                 Assert.Equal(Estado.principal, app.Estado);
                 Assert.Contains("Tshabalala", File.ReadAllText(Path.Combine(Aplicacion.carpeta, "PartidosWC10.xml")));
                 Equipo mexico = app.Campo<Grupo[]>("fase1")[0].equipos.First(e => e.nombre == "México");
-                Assert.Equal(1, mexico.puntos);
+                Assert.Equal(4, mexico.puntos);
             }
         }
 
@@ -39,7 +31,7 @@ namespace Pocket_World_Cup_2010.Tests
             using (Servidor servidor = new Servidor())
             using (Aplicacion app = new Aplicacion(null, 1))
             {
-                servidor.Escribir("PartidosWC10.xml", PartidosConResultado());
+                servidor.Escribir("PartidosWC10.xml", Aplicacion.GrupoA().GetXml());
                 servidor.servidor.caidos.AddRange(new[] { "www.futbol-datos.example", "203.0.113.21", "respaldo.example" });
                 string antes = File.ReadAllText(Path.Combine(Aplicacion.carpeta, "PartidosWC10.xml"));
                 app.Barra(0);

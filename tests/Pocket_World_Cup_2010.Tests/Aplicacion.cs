@@ -41,6 +41,21 @@ namespace Pocket_World_Cup_2010.Tests
             return ds;
         }
 
+        /// <summary>
+        /// The shipped matches with group A played as in 2010, the first match with its goal log.
+        /// </summary>
+        public static DataSet GrupoA()
+        {
+            DataSet partidos = Partidos();
+            Resultado(partidos, "Sudáfrica", "México", "1-1", "1-0 Tshabalala 55;1-1 Márquez 79");
+            Resultado(partidos, "Uruguay", "Francia", "0-0");
+            Resultado(partidos, "Sudáfrica", "Uruguay", "0-3");
+            Resultado(partidos, "Francia", "México", "0-2");
+            Resultado(partidos, "México", "Uruguay", "0-1");
+            Resultado(partidos, "Francia", "Sudáfrica", "1-2");
+            return partidos;
+        }
+
         public static void Resultado(DataSet ds, string local, string visitante, string resultado, string goles = "")
         {
             foreach (DataRow fila in ds.Tables["Partido"].Rows)

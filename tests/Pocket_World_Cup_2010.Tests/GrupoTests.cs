@@ -11,13 +11,7 @@ namespace Pocket_World_Cup_2010.Tests
         [Fact]
         public void LaClasificacionSeCalculaDeLosResultados()
         {
-            DataSet partidos = Aplicacion.Partidos();
-            Aplicacion.Resultado(partidos, "Sudáfrica", "México", "1-1");
-            Aplicacion.Resultado(partidos, "Uruguay", "Francia", "0-0");
-            Aplicacion.Resultado(partidos, "Sudáfrica", "Uruguay", "0-3");
-            Aplicacion.Resultado(partidos, "Francia", "México", "0-2");
-            Aplicacion.Resultado(partidos, "México", "Uruguay", "0-1");
-            Aplicacion.Resultado(partidos, "Francia", "Sudáfrica", "1-2");
+            DataSet partidos = Aplicacion.GrupoA();
             // Group B is not complete: its placeholders stay.
             Aplicacion.Resultado(partidos, "Argentina", "Nigeria", "1-0");
             using (Aplicacion app = new Aplicacion(partidos, 1))

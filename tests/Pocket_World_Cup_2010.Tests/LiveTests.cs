@@ -76,10 +76,7 @@ namespace Pocket_World_Cup_2010.Tests
         {
             using (Servidor servidor = new Servidor())
             {
-                DataSet partidos = Aplicacion.Partidos();
-                Aplicacion.Resultado(partidos, "Sudáfrica", "México", "1-1", "1-0 Tshabalala 55;1-1 Márquez 79");
-                Aplicacion.Resultado(partidos, "Uruguay", "Francia", "0-0");
-                servidor.Escribir("PartidosWC10.xml", partidos.GetXml());
+                servidor.Escribir("PartidosWC10.xml", Aplicacion.GrupoA().GetXml());
                 servidor.Escribir("EventosWC10.xml", eventos);
                 ClasificacionLigaServcio cliente = new ClasificacionLigaServcio();
                 cliente.Url = "http://127.0.0.1:" + servidor.puerto + "/clasificacionliga.asmx";
@@ -93,7 +90,7 @@ namespace Pocket_World_Cup_2010.Tests
                 Assert.Contains("<goles>1-0 Tshabalala 55;1-1 Márquez 79</goles>", cliente.XMLresultadosPartido("2010", "A", "Sudáfrica", "México"));
                 string[] tabla = cliente.ClasificacionLiga().Split('\n');
                 Assert.Equal(32, tabla.Length);
-                Assert.Equal(new[] { "A Sudáfrica 1", "A México 1", "A Uruguay 1", "A Francia 1", "B Corea del Sur 0" }, tabla.Take(5));
+                Assert.Equal(new[] { "A Uruguay 7", "A Sudáfrica 4", "A México 4", "A Francia 1", "B Corea del Sur 0" }, tabla.Take(5));
                 Assert.Equal(eventos, cliente.CopyStru("EventosWC10.xml"));
                 DataTable nuevos = cliente.TablaEventosWC10(1);
                 Assert.Equal(new[] { "3", "2" }, nuevos.Rows.Cast<DataRow>().Select(f => f["ne"].ToString()));

@@ -14,13 +14,7 @@ namespace Pocket_World_Cup_2010.Tests
     {
         private static DataSet GruposAyB()
         {
-            DataSet partidos = Aplicacion.Partidos();
-            Aplicacion.Resultado(partidos, "Sudáfrica", "México", "1-1", "1-0 Tshabalala 55;1-1 Márquez 79");
-            Aplicacion.Resultado(partidos, "Uruguay", "Francia", "0-0");
-            Aplicacion.Resultado(partidos, "Sudáfrica", "Uruguay", "0-3");
-            Aplicacion.Resultado(partidos, "Francia", "México", "0-2");
-            Aplicacion.Resultado(partidos, "México", "Uruguay", "0-1");
-            Aplicacion.Resultado(partidos, "Francia", "Sudáfrica", "1-2");
+            DataSet partidos = Aplicacion.GrupoA();
             Aplicacion.Resultado(partidos, "Corea del Sur", "Grecia", "2-0");
             Aplicacion.Resultado(partidos, "Argentina", "Nigeria", "1-0");
             Aplicacion.Resultado(partidos, "Argentina", "Corea del Sur", "4-1");
