@@ -4,8 +4,8 @@ using System.Drawing;
 namespace Pocket_World_Cup_2010
 {
     /// <summary>
-    /// A team with its flag and squad photo (its group letter only sorts it into a Grupo); the group table values start at 0 and are filled by
-    /// Grupo.procesarPartidos.
+    /// A team with its flag and squad photo (its group letter only sorts it into a Grupo); the
+    /// group table values start at 0 and are filled by Grupo.procesarPartidos.
     /// </summary>
     public class Equipo
     {

@@ -87,12 +87,7 @@ namespace Pocket_World_Cup_2010.Tests
 
         public void Esperar()
         {
-            Stopwatch reloj = Stopwatch.StartNew();
-            while (Estado == Pocket_World_Cup_2010.Estado.carga)
-            {
-                Assert.True(reloj.ElapsedMilliseconds < 30000, "the app is still loading");
-                Thread.Sleep(50);
-            }
+            Hasta(() => Estado != Pocket_World_Cup_2010.Estado.carga, 30, "the app is still loading");
         }
 
         public Estado Estado { get { return Campo<Estado>("estado"); } }
