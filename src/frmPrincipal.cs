@@ -490,6 +490,7 @@ namespace Pocket_World_Cup_2010 {
             // restores the language that was in effect before.
             if(this.estado.Equals(Estado.idioma)) {
                 establecerIdioma(this.idiomaAnterior);
+                this.indiceIdioma = this.idiomaAnterior;
             }
             this.estado = Estado.principal;
         }
@@ -903,7 +904,8 @@ namespace Pocket_World_Cup_2010 {
                 if(numeroIntentos == 4) {
                     MessageBox.Show("Please reinstall app");
                     Thread.Sleep(1000);
-                    Application.Exit();
+                    this.Invoke(new MethodInvoker(Application.Exit));
+                    return;
                 }
                 // Fetches a fresh matches file to retry with, without a cursor or message. Even if
                 // every download fails, the retry still runs on the existing file.
@@ -2174,6 +2176,11 @@ namespace Pocket_World_Cup_2010 {
         /// several pages.
         /// </summary>
         private void frmPrincipal_MouseMove(object sender, MouseEventArgs e) {
+            // With no button pressed the start point follows the pointer, so only a drag swipes.
+            if(e.Button == MouseButtons.None) {
+                this.punteroX = e.X;
+                this.punteroY = e.Y;
+            }
             switch(estado) {
                 case Estado.principal:
                     this.acercade.move(e.X, e.Y);

@@ -76,13 +76,18 @@ namespace Pocket_World_Cup_2010.Tests
         /// </summary>
         public Aplicacion(DataSet partidos = null, int idioma = -1, string partidosXml = null)
         {
+            Escribir(partidos, idioma, partidosXml);
+            form = new frmPrincipal();
+            Esperar();
+        }
+
+        public static void Escribir(DataSet partidos, int idioma, string partidosXml)
+        {
             DataSet equipos = new DataSet("Equipos");
             equipos.ReadXml(Path.Combine(carpeta, "originales", "EquiposWC10.xml"));
             equipos.Tables["Idioma"].Rows[0]["numero"] = idioma;
             equipos.WriteXml(Path.Combine(carpeta, "EquiposWC10.xml"));
             File.WriteAllText(Path.Combine(carpeta, "PartidosWC10.xml"), partidosXml ?? (partidos ?? Partidos()).GetXml());
-            form = new frmPrincipal();
-            Esperar();
         }
 
         public void Esperar()
@@ -102,9 +107,9 @@ namespace Pocket_World_Cup_2010.Tests
             return (string)typeof(Idioma).GetField(nombre).GetValue(Campo<Idioma>("idioma"));
         }
 
-        private void Raton(string metodo, int x, int y)
+        private void Raton(string metodo, int x, int y, MouseButtons boton = MouseButtons.Left)
         {
-            typeof(Control).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            typeof(Control).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new MouseEventArgs(boton, 1, x, y, 0) });
         }
 
         /// <summary>
@@ -128,6 +133,17 @@ namespace Pocket_World_Cup_2010.Tests
                 Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20);
             }
             Raton("OnMouseUp", x2, y2);
+        }
+
+        /// <summary>
+        /// The pointer moved in steps of 20 pixels with no button pressed, as a mouse does.
+        /// </summary>
+        public void Mover(int x1, int y1, int x2, int y2)
+        {
+            for (int i = 0; i <= 20; i++)
+            {
+                Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20, MouseButtons.None);
+            }
         }
 
         /// <summary>

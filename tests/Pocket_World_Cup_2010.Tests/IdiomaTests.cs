@@ -34,6 +34,12 @@ namespace Pocket_World_Cup_2010.Tests
                 app.Tocar(450, 30);
                 Assert.Equal(Estado.principal, app.Estado);
                 Assert.Equal("Aktualisieren", app.Texto("actualizar"));
+                // Back also dropped the preview as the choice: saving with no new tap keeps Deutsch.
+                app.Tocar(390, 30);
+                app.Tocar(240, 530);
+                equipos = new DataSet();
+                equipos.ReadXml(Path.Combine(Aplicacion.carpeta, "EquiposWC10.xml"));
+                Assert.Equal("3", equipos.Tables["Idioma"].Rows[0]["numero"].ToString());
             }
         }
 

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Pocket_World_Cup_2010.Tests
@@ -104,6 +107,20 @@ namespace Pocket_World_Cup_2010.Tests
         }
 
         [Fact]
+        public void MoverElPunteroSinPulsarNoCambiaDeGrupo()
+        {
+            using (Aplicacion app = new Aplicacion(GruposAyB(), 0))
+            {
+                app.Barra(1);
+                app.Tocar(90, 30);
+                app.Mover(90, 30, 390, 30);
+                Assert.Equal(1, app.Campo<int>("indiceFase1"));
+                app.Tocar(390, 30);
+                Assert.Equal("South Korea-Greece", Celdas(app, 1)[0]);
+            }
+        }
+
+        [Fact]
         public void LosEquiposSeListanPorNombreYSeAbren()
         {
             using (Aplicacion app = new Aplicacion(GruposAyB(), 0))
@@ -181,6 +198,29 @@ namespace Pocket_World_Cup_2010.Tests
                     Assert.Equal(7, app.Campo<Grupo[]>("fase1")[0].equipos[0].puntos);
                     Assert.Contains("Tshabalala", File.ReadAllText(Path.Combine(Aplicacion.carpeta, "PartidosWC10.xml")));
                 }
+            }
+        }
+
+        [Fact]
+        public void TrasCuatroCargasFallidasLaAppSeCierra()
+        {
+            using (Servidor servidor = new Servidor())
+            {
+                servidor.servidor.caidos.AddRange(new[] { "www.futbol-datos.example", "203.0.113.21", "respaldo.example" });
+                Aplicacion.Escribir(null, 1, "<Partidos><Partido><id>1</id>");
+                // Run as Program.Main runs it, on a thread of its own that the app's exit ends.
+                frmPrincipal form = null;
+                Thread hilo = new Thread(() => Application.Run(form = new frmPrincipal()));
+                hilo.IsBackground = true;
+                List<string> avisos = Servidor.Avisos(() =>
+                {
+                    hilo.Start();
+                    Assert.True(hilo.Join(60000), "the app did not close");
+                }, 1000);
+                Assert.Contains("Please reinstall app", avisos);
+                Assert.True(form.IsDisposed);
+                // The fourth failure also ended the retries.
+                Assert.Equal(4, typeof(frmPrincipal).GetField("numeroIntentos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
             }
         }
     }
