@@ -128,21 +128,18 @@ namespace Pocket_World_Cup_2010.Tests
         public void Arrastrar(int x1, int y1, int x2, int y2)
         {
             Raton("OnMouseDown", x1, y1);
-            for (int i = 1; i <= 20; i++)
-            {
-                Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20);
-            }
+            Mover(x1, y1, x2, y2, MouseButtons.Left);
             Raton("OnMouseUp", x2, y2);
         }
 
         /// <summary>
-        /// The pointer moved in steps of 20 pixels with no button pressed, as a mouse does.
+        /// The pointer moved in steps of 20 pixels, with no button pressed unless one is given.
         /// </summary>
-        public void Mover(int x1, int y1, int x2, int y2)
+        public void Mover(int x1, int y1, int x2, int y2, MouseButtons boton = MouseButtons.None)
         {
-            for (int i = 0; i <= 20; i++)
+            for (int i = 1; i <= 20; i++)
             {
-                Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20, MouseButtons.None);
+                Raton("OnMouseMove", x1 + (x2 - x1) * i / 20, y1 + (y2 - y1) * i / 20, boton);
             }
         }
 

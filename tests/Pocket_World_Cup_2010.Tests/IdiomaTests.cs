@@ -21,9 +21,7 @@ namespace Pocket_World_Cup_2010.Tests
                 app.Tocar(240, 530);
                 app.Esperar();
                 Assert.Equal(Estado.principal, app.Estado);
-                DataSet equipos = new DataSet();
-                equipos.ReadXml(Path.Combine(Aplicacion.carpeta, "EquiposWC10.xml"));
-                Assert.Equal("3", equipos.Tables["Idioma"].Rows[0]["numero"].ToString());
+                Assert.Equal("3", IdiomaGuardado());
                 Assert.Contains(app.Campo<List<Equipo>>("equipos"), e => e.nombre == "Deutschland");
 
                 // From the main view's language button: Español previewed, then back without saving.
@@ -37,10 +35,15 @@ namespace Pocket_World_Cup_2010.Tests
                 // Back also dropped the preview as the choice: saving with no new tap keeps Deutsch.
                 app.Tocar(390, 30);
                 app.Tocar(240, 530);
-                equipos = new DataSet();
-                equipos.ReadXml(Path.Combine(Aplicacion.carpeta, "EquiposWC10.xml"));
-                Assert.Equal("3", equipos.Tables["Idioma"].Rows[0]["numero"].ToString());
+                Assert.Equal("3", IdiomaGuardado());
             }
+        }
+
+        private static string IdiomaGuardado()
+        {
+            DataSet equipos = new DataSet();
+            equipos.ReadXml(Path.Combine(Aplicacion.carpeta, "EquiposWC10.xml"));
+            return equipos.Tables["Idioma"].Rows[0]["numero"].ToString();
         }
 
         [Fact]
