@@ -47,11 +47,13 @@ namespace Pocket_World_Cup_2010
 
             transparent = new ImageAttributes();
             Color tr = Color.FromArgb(166, 18, 18);
+            transparent.SetColorKey(tr, tr);
         }
 
         public void setTextColor(Color color)
         {
-            // A new brush is created on each call; the previous one is not disposed.
+            // A new brush is created on each call; the previous one is disposed.
+            brocha.Dispose();
             brocha = new SolidBrush(color);
         }
 

@@ -67,12 +67,14 @@ namespace Pocket_World_Cup_2010
         {
             // Pintar marcos
             Color col = Color.Black;
-            // A new brush and pen are made on every paint and never disposed; the white brush from
-            // the constructor is replaced here.
+            // A new brush and pen are made on every paint, the previous brush and the pen disposed;
+            // the white brush from the constructor is replaced here.
+            brocha.Dispose();
             brocha = new SolidBrush(col);
             Pen lienzo = new Pen(col, (float)res);
             g.DrawLine(lienzo, posX, posY, posX + lenX, posY);
             g.DrawLine(lienzo, posX, posY + lenY, posX + lenX, posY + lenY);
+            lienzo.Dispose();
 
             int posYsuperior = posY + lenY / 8;
             // Integer division: with lenY 40, the name line sits at posY+5 and the stats line at

@@ -47,9 +47,11 @@ namespace Pocket_World_Cup_2010
             // Pen width follows res, so the rules thicken on higher resolution screens.
             this.lapiz = new Pen(Color.Black, res);
             this.transparent = new ImageAttributes();
+            this.transparent.SetColorKey(Color.FromArgb(166, 18, 18), Color.FromArgb(166, 18, 18));
         }
         public void setTextColor(Color color)
         {
+            this.brocha.Dispose();
             this.brocha = new SolidBrush(color);
         }
         public void pintar(Graphics g)
@@ -59,7 +61,7 @@ namespace Pocket_World_Cup_2010
             // The fill starts one pixel below posY and is res shorter, so it leaves the top and
             // bottom rules visible.
             if(pintarFondo)
-                g.FillRectangle(new SolidBrush(Color.Black), posX, posY + 1 , lenX, lenY - res);
+                g.FillRectangle(Brushes.Black, posX, posY + 1 , lenX, lenY - res);
             int vm = posY + lenY / 4;
             // The flag is always 39 by 23 pixels times res, centred vertically; a 40 pixel row at
             // res 1 gives posY + 8.

@@ -70,9 +70,8 @@ namespace Pocket_World_Cup_2010
             string marcadorAnterior = "0-0";
             if (goles != "")
             {
-                // Uses > 0, so a log starting with ";" stops the loop and the rest is treated as
-                // one last entry.
-                while (goles.IndexOf(";") > 0)
+                // An empty entry (";;" or a leading ";") is skipped like any short one.
+                while (goles.IndexOf(";") >= 0)
                 {
                     string gol = goles.Substring(0, goles.IndexOf(";"));
                     if (gol.Length > 3)

@@ -1178,6 +1178,7 @@ namespace Pocket_World_Cup_2010 {
                 this.backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
                 this.transparent = new ImageAttributes();
                 Color tr = Color.FromArgb(166, 18, 18);
+                this.transparent.SetColorKey(tr, tr);
             }
             Graphics g = Graphics.FromImage(this.backBuffer);
             try {
@@ -2677,16 +2678,18 @@ namespace Pocket_World_Cup_2010 {
                 Cursor.Current = Cursors.WaitCursor;
                 Cursor.Show();
             }
+            WebResponse response = null;
+            FileStream descarga = null;
             try {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Timeout = 30000;
                 request.KeepAlive = false;
-                WebResponse response = request.GetResponse();
+                response = request.GetResponse();
 
                 Stream receiveStream = response.GetResponseStream();
                 BinaryReader readStream = new BinaryReader(receiveStream);
 
-                FileStream descarga = File.Open(path, FileMode.Create);
+                descarga = File.Open(path, FileMode.Create);
                 BinaryWriter tmpFile = new BinaryWriter(descarga);
 
 
@@ -2711,6 +2714,12 @@ namespace Pocket_World_Cup_2010 {
 
 
             } catch {
+                if(descarga != null) {
+                    descarga.Close();
+                }
+                if(response != null) {
+                    response.Close();
+                }
                 if(mostrarAviso) {
                     MessageBox.Show(idioma.errorActualizar);
                 }

@@ -176,6 +176,27 @@ namespace Pocket_World_Cup_2010.Tests
             }
         }
 
+        /// <summary>
+        /// A flag of the colour that the app draws transparent, as an image's background is.
+        /// </summary>
+        public static Bitmap BanderaTransparente()
+        {
+            Bitmap bandera = new Bitmap(42, 28);
+            using (Graphics g = Graphics.FromImage(bandera))
+            {
+                g.Clear(Color.FromArgb(166, 18, 18));
+            }
+            return bandera;
+        }
+
+        /// <summary>
+        /// Whether the last paint left the colour that the app draws transparent at (x, y).
+        /// </summary>
+        public bool SeVeElColorTransparente(int x, int y)
+        {
+            return Campo<Bitmap>("backBuffer").GetPixel(x, y).ToArgb() == Color.FromArgb(166, 18, 18).ToArgb();
+        }
+
         public void Dispose()
         {
             Thread hilo = Campo<Thread>("hilo");

@@ -80,14 +80,20 @@ namespace Pocket_World_Cup_2010.Tests
         [Fact]
         public void UnPartidoSeAbreDesdeSuListaYRecorreLaLista()
         {
-            using (Aplicacion app = new Aplicacion(GruposAyB(), 1))
+            DataSet partidos = GruposAyB();
+            // An empty entry in the goal log is passed over.
+            Aplicacion.Resultado(partidos, "Sudáfrica", "México", "1-1", "1-0 Tshabalala 55;;1-1 Márquez 79");
+            using (Aplicacion app = new Aplicacion(partidos, 1))
             {
+                app.Campo<List<Equipo>>("equipos").First(e => e.nombre == "Sudáfrica").bandera = Aplicacion.BanderaTransparente();
                 app.Barra(1);
                 app.Tocar(390, 30);
                 app.Pintar();
+                Assert.False(app.SeVeElColorTransparente(30, 75));
                 app.Tocar(240, 92);
                 Assert.Equal(Estado.partido, app.Estado);
                 app.Pintar();
+                Assert.False(app.SeVeElColorTransparente(40, 200));
                 Partido partido = app.Campo<Grupo[]>("fase1")[0].partidos[app.Campo<int>("indicePartido")];
                 Assert.Equal(new[] { "1-0 Tshabalala 55" }, partido.golesLocal);
                 Assert.Equal(new[] { " Márquez 79 1-1" }, partido.golesVisitante);
@@ -131,7 +137,9 @@ namespace Pocket_World_Cup_2010.Tests
                 Assert.Equal(equipos.Select(e => e.nombre).OrderBy(n => n, StringComparer.CurrentCulture), equipos.Select(e => e.nombre));
                 app.Arrastrar(240, 400, 240, 270);
                 Assert.Equal(2, app.Campo<int>("posEquipo"));
+                equipos[2].bandera = Aplicacion.BanderaTransparente();
                 app.Pintar();
+                Assert.False(app.SeVeElColorTransparente(30, 90));
                 app.Tocar(240, 90);
                 Assert.Equal(Estado.equipos, app.Estado);
                 Assert.Equal("Australia", equipos[app.Campo<int>("indiceInfo")].nombre);
