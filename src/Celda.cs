@@ -39,7 +39,7 @@ namespace Pocket_World_Cup_2010
             sfCentrado.Alignment = StringAlignment.Center;
             sfDerecha.Alignment = StringAlignment.Far;
             sfIzquierda.Alignment = StringAlignment.Near;
-            font = new Font(FontFamily.GenericSansSerif, (float)(8), FontStyle.Regular);
+            font = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular);
             brocha = new SolidBrush(Color.Black);
             // Line width also follows the scale factor so the borders keep the same apparent
             // thickness.
@@ -81,11 +81,11 @@ namespace Pocket_World_Cup_2010
             }
             // Horizontal positions use lenX alone, not posX, so the texts and images line up
             // correctly only when the cell starts at the left edge.
-            g.DrawString(texto1C, font, brocha, (float)(lenX / 2), (float)posTX1, sfCentrado);
+            g.DrawString(texto1C, font, brocha, lenX / 2, posTX1, sfCentrado);
 
-            g.DrawString(texto2I, font, brocha, (float)(10 * res), (float)(posTX2), sfIzquierda);
-            g.DrawString(texto2D, font, brocha, (float)(lenX - 10 * res), (float)(posTX2), sfDerecha);
-            g.DrawString(texto2C, font, brocha, (float)(lenX / 2), (float)(posTX2), sfCentrado);
+            g.DrawString(texto2I, font, brocha, 10 * res, posTX2, sfIzquierda);
+            g.DrawString(texto2D, font, brocha, lenX - 10 * res, posTX2, sfDerecha);
+            g.DrawString(texto2C, font, brocha, lenX / 2, posTX2, sfCentrado);
         }
 
         public bool tocada(int x, int y)

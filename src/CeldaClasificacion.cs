@@ -71,7 +71,7 @@ namespace Pocket_World_Cup_2010
             // the white brush from the constructor is replaced here.
             brocha.Dispose();
             brocha = new SolidBrush(col);
-            Pen lienzo = new Pen(col, (float)res);
+            Pen lienzo = new Pen(col, res);
             g.DrawLine(lienzo, posX, posY, posX + lenX, posY);
             g.DrawLine(lienzo, posX, posY + lenY, posX + lenX, posY + lenY);
             lienzo.Dispose();

@@ -37,7 +37,7 @@ namespace Pocket_World_Cup_2010
             sfCentrado.Alignment = StringAlignment.Center;
             sfDerecha.Alignment = StringAlignment.Far;
             sfIzquierda.Alignment = StringAlignment.Near;
-            font = new Font(FontFamily.GenericSansSerif, (float)(8), FontStyle.Regular);
+            font = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Regular);
             brocha = new SolidBrush(Color.Black);
             lapiz = new Pen(Color.Black, res);
 
@@ -58,12 +58,12 @@ namespace Pocket_World_Cup_2010
                 // The icon is scaled into a fixed 12 x 12 box at the left of the second line.
                 g.DrawImage(icono, new Rectangle(10 * res, posTX2, 12 * res, 12 * res), 0, 0, icono.Width, icono.Height, GraphicsUnit.Pixel, transparent);
             }
-            g.DrawString(L1_textoI, font, brocha, (float)(10 * res), (float)posTX1, sfIzquierda);
-            g.DrawString(L1_textoC, font, brocha, (float)(lenX / 2), (float)posTX1, sfCentrado);
-            g.DrawString(L1_textoD, font, brocha, (float)(lenX - 10 * res), (float)posTX1, sfDerecha);
+            g.DrawString(L1_textoI, font, brocha, 10 * res, posTX1, sfIzquierda);
+            g.DrawString(L1_textoC, font, brocha, lenX / 2, posTX1, sfCentrado);
+            g.DrawString(L1_textoD, font, brocha, lenX - 10 * res, posTX1, sfDerecha);
 
-            g.DrawString(L2_textoC, font, brocha, (float)(lenX / 2), (float)posTX2, sfCentrado);
-            g.DrawString(L2_textoD, font, brocha, (float)(lenX - 10 * res), (float)posTX2, sfDerecha);
+            g.DrawString(L2_textoC, font, brocha, lenX / 2, posTX2, sfCentrado);
+            g.DrawString(L2_textoD, font, brocha, lenX - 10 * res, posTX2, sfDerecha);
         }
     }
 }

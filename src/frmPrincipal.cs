@@ -1159,7 +1159,7 @@ namespace Pocket_World_Cup_2010 {
                 if(this.posAnimacion == 9) {
                     this.posAnimacion = 0;
                 }
-                barraInferior[4].posAnimacion = (int)Math.Floor((double)(this.posAnimacion / 3));
+                barraInferior[4].posAnimacion = this.posAnimacion / 3;
             }
         }
 
@@ -1231,7 +1231,7 @@ namespace Pocket_World_Cup_2010 {
             String texto;
 
             fuente = new Font(FontFamily.GenericMonospace, 14, FontStyle.Bold);
-            g.DrawString(idioma.version + " " + Global.version, fuente, (Brush) brush, 50 * res, (altoPantalla - 70) * res);
+            g.DrawString(idioma.version + " " + Global.version, fuente, brush, 50 * res, (altoPantalla - 70) * res);
 
             switch(cargando) {
                 case 0:
