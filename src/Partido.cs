@@ -81,10 +81,9 @@ namespace Pocket_World_Cup_2010
                     }
                     goles = goles.Substring(goles.IndexOf(";") + 1); 
                 }
-                string golf = goles;
-                if (golf.Length > 3)
+                if (goles.Length > 3)
                 {
-                    procesarGol(golf, marcadorAnterior);
+                    procesarGol(goles, marcadorAnterior);
                 }
             }
         }

@@ -1100,8 +1100,7 @@ namespace Pocket_World_Cup_2010 {
         /// current language as it is.
         /// </summary>
         private void establecerIdioma(int indice) {
-            int i = indice;
-            switch(i) {
+            switch(indice) {
                 case 0:
                     this.idioma.setIngles(); break;
                 case 1:
@@ -1245,7 +1244,6 @@ namespace Pocket_World_Cup_2010 {
                 default:
                     texto = ""; break;
             }
-            fuente = new Font(FontFamily.GenericMonospace, 14, FontStyle.Bold);
             cargando = (cargando + 1) % 4;
             g.DrawString(texto, fuente, brush, 50 * res, (altoPantalla - 120) * res);
         }
@@ -1260,9 +1258,7 @@ namespace Pocket_World_Cup_2010 {
 
             Brush brush;
             Font fuente;
-            brush = new SolidBrush(Global.colorTitulo);
 
-            fuente = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold);
             brush = new SolidBrush(Color.Black);
 
             this.opciones.draw(g);
@@ -1321,19 +1317,15 @@ namespace Pocket_World_Cup_2010 {
                     String resultado = "00";
                     g.DrawString(resultado, fuenteHora, brush, 70 * res, 70 * res + offset, sfDerecha);
                     g.DrawString(@"D", fuente, brush, 71 * res, 80 * res + offset);
-                    resultado = "00";
                     g.DrawString(resultado, fuenteHora, brush, 120 * res, 70 * res + offset, sfDerecha);
                     g.DrawString(@"H", fuente, brush, 121 * res, 80 * res + offset);
-                    resultado = "00";
                     g.DrawString(resultado, fuenteHora, brush, 170 * res, 70 * res + offset, sfDerecha);
                     g.DrawString(@"M", fuente, brush, 171 * res, 80 * res + offset);
-                    resultado = "00";
                     g.DrawString(resultado, fuenteHora, brush, 220 * res, 70 * res + offset, sfDerecha);
                     g.DrawString(@"S", fuente, brush, 221 * res, 80 * res + offset);
-                    DateTime actual = DateTime.Now;
                     // Past the last known kick-off, the check is repeated only in the first 10
                     // seconds of each minute, not on every tick.
-                    if(actual.Second < 10) {
+                    if(DateTime.Now.Second < 10) {
                         this.calcularProximoPartido();
                     }
                 }
@@ -2611,7 +2603,6 @@ namespace Pocket_World_Cup_2010 {
         /// language index. Indices outside 0..20 keep "ES".
         /// </summary>
         private void abrirDonar() {
-            String url = @"";
             String business = @"YOUR_PAYPAL_BUTTON_ID";
             String item_name = @"WORLD%20CUP%20Pocket%202010";
             String lc = @"ES";
@@ -2660,7 +2651,7 @@ namespace Pocket_World_Cup_2010 {
                     lc = @"ES"; break;
             }
             String currency_code = @"EUR";
-            url = url + @"https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + @"&lc=" + lc + @"&item_name=" + item_name + @"&currency_code=" + currency_code + @"&bn=PP%2dDonationsBF";
+            String url = @"https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + @"&lc=" + lc + @"&item_name=" + item_name + @"&currency_code=" + currency_code + @"&bn=PP%2dDonationsBF";
             if(Environment.OSVersion.Platform == PlatformID.Unix) {
                 System.Diagnostics.Process.Start("xdg-open", url);
             } else {
