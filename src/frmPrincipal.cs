@@ -796,9 +796,8 @@ namespace Pocket_World_Cup_2010 {
                     establecerIdioma(indiceIdioma);
                 }
                 offsetzona = int.Parse(equiposDS.Tables["TimeZone"].Rows[0]["offset"].ToString());
-                // One hour is 36,000,000,000 ticks of 100 ns. An offset of 2 shifts kick-off times
-                // by 72,000,000,000 ticks.
-                offsetTotal = 36000000000L * offsetzona;
+                // The offset is in hours: an offset of 2 shifts kick-off times by two hours of ticks.
+                offsetTotal = TimeSpan.TicksPerHour * offsetzona;
                 numeroEquipos = equiposDS.Tables["Equipo"].Rows.Count;
                 for(int i = 0; i < numeroEquipos; i++) {
                     // Names are translated while loading. Later lookups by name (flags, standings,
