@@ -71,10 +71,10 @@ namespace Pocket_World_Cup_2010
             // the white brush from the constructor is replaced here.
             brocha.Dispose();
             brocha = new SolidBrush(col);
-            Pen lienzo = new Pen(col, res);
-            g.DrawLine(lienzo, posX, posY, posX + lenX, posY);
-            g.DrawLine(lienzo, posX, posY + lenY, posX + lenX, posY + lenY);
-            lienzo.Dispose();
+            Pen lapiz = new Pen(col, res);
+            g.DrawLine(lapiz, posX, posY, posX + lenX, posY);
+            g.DrawLine(lapiz, posX, posY + lenY, posX + lenX, posY + lenY);
+            lapiz.Dispose();
 
             int posYsuperior = posY + lenY / 8;
             // Integer division: with lenY 40, the name line sits at posY+5 and the stats line at

@@ -1508,17 +1508,17 @@ namespace Pocket_World_Cup_2010 {
                     // Four standings cells are filled from the first four teams, so every group
                     // needs at least four teams.
                     for(int i = 0; i < this.celdasClasificacion.Length; i++) {
-                        Equipo cajita = fase1[indiceFase1].equipos[i];
+                        Equipo equipo = fase1[indiceFase1].equipos[i];
                         this.celdasClasificacion[i].pos = (i + 1).ToString();
-                        this.celdasClasificacion[i].nombre = cajita.nombre;
-                        this.celdasClasificacion[i].bandera = cajita.bandera;
-                        this.celdasClasificacion[i].puntos = cajita.puntos.ToString();
-                        this.celdasClasificacion[i].jugados = cajita.jugados.ToString();
-                        this.celdasClasificacion[i].victorias = cajita.victorias.ToString();
-                        this.celdasClasificacion[i].empates = cajita.empates.ToString();
-                        this.celdasClasificacion[i].derrotas = cajita.derrotas.ToString();
-                        this.celdasClasificacion[i].golesFavor = cajita.golesFavor.ToString();
-                        this.celdasClasificacion[i].golesContra = cajita.golesContra.ToString();
+                        this.celdasClasificacion[i].nombre = equipo.nombre;
+                        this.celdasClasificacion[i].bandera = equipo.bandera;
+                        this.celdasClasificacion[i].puntos = equipo.puntos.ToString();
+                        this.celdasClasificacion[i].jugados = equipo.jugados.ToString();
+                        this.celdasClasificacion[i].victorias = equipo.victorias.ToString();
+                        this.celdasClasificacion[i].empates = equipo.empates.ToString();
+                        this.celdasClasificacion[i].derrotas = equipo.derrotas.ToString();
+                        this.celdasClasificacion[i].golesFavor = equipo.golesFavor.ToString();
+                        this.celdasClasificacion[i].golesContra = equipo.golesContra.ToString();
                         this.celdasClasificacion[i].pintar(g);
                     }
                     break;
@@ -2749,7 +2749,7 @@ namespace Pocket_World_Cup_2010 {
         /// </summary>
         private void ActivaEventos() {
             this.eEventos = EstadoEventos.activado;
-            this.hilo = new Thread(refrecoEventos);
+            this.hilo = new Thread(refrescoEventos);
             this.hilo.Priority = ThreadPriority.AboveNormal;
             this.hilo.Start();
         }
@@ -2768,7 +2768,7 @@ namespace Pocket_World_Cup_2010 {
         /// Polls three sources in order. After a success it waits 20 s; after all three fail it
         /// waits 5 s, and a dot is added to the admin status text.
         /// </summary>
-        private void refrecoEventos() {
+        private void refrescoEventos() {
             bool recibidos;
             while(eEventos.Equals(EstadoEventos.activado)) {
                 //Primer servidor
