@@ -11,7 +11,7 @@ using Xunit;
 namespace Pocket_World_Cup_2010.Tests
 {
     /// <summary>
-    /// The jobs of the views that run on the first commit's code alone.
+    /// The main, knockout, match, team, exit and about views, and the retries of a failed load.
     /// </summary>
     public class VistasTests
     {
