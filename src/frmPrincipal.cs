@@ -796,7 +796,7 @@ namespace Pocket_World_Cup_2010 {
                     establecerIdioma(indiceIdioma);
                 }
                 offsetzona = int.Parse(equiposDS.Tables["TimeZone"].Rows[0]["offset"].ToString());
-                // The offset is in hours: an offset of 2 shifts kick-off times by two hours of ticks.
+                // The offset is in hours: an offset of 2 shifts kick-off times by two hours.
                 offsetTotal = TimeSpan.TicksPerHour * offsetzona;
                 numeroEquipos = equiposDS.Tables["Equipo"].Rows.Count;
                 for(int i = 0; i < numeroEquipos; i++) {
